@@ -1,0 +1,32 @@
+using UnityEngine;
+using System.Collections;
+
+public class DestroyParentObject : MonoBehaviour {
+	
+	public GameObject ParentObject;
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	/// <summary>
+	/// Tapping plays the click and destroys the assigned ParentObject.
+	/// </summary>
+	void OnMouseDown()
+	{
+		audio.Play ();
+		StartCoroutine(Wait(0.2f));
+		Destroy (ParentObject);
+	}
+	
+	IEnumerator Wait(float waitTime) {
+		yield return new WaitForSeconds(waitTime);
+			Destroy (ParentObject);
+	}
+}
