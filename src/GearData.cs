@@ -186,19 +186,19 @@ public class GearData : MonoBehaviour {
 
 		//Misc
 		OrePrice [14] = 200;
-		OilPrice [13] = 50;
-		ScrewPrice [13] = 50;
-		EnergyPrice [13] = 50;
+		OilPrice [14] = 50;
+		ScrewPrice [14] = 50;
+		EnergyPrice [14] = 50;
 
 		OrePrice [15] = 400;
-		OilPrice [13] = 50;
-		ScrewPrice [13] = 50;
-		EnergyPrice [13] = 50;
+		OilPrice [15] = 50;
+		ScrewPrice [15] = 50;
+		EnergyPrice [15] = 50;
 
 		OrePrice [16] = 800;
-		OilPrice [13] = 50;
-		ScrewPrice [13] = 50;
-		EnergyPrice [13] = 50;
+		OilPrice [16] = 50;
+		ScrewPrice [16] = 50;
+		EnergyPrice [16] = 50;
 		//------ Data Setting
 		// ATK Gear
 		// Level 1 Wepaon
