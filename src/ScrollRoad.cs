@@ -34,9 +34,7 @@ public class ScrollRoad : MonoBehaviour {
 		//Original Background Position Code
 		if(back1.transform.position.x <= -position)
 		{
-			// Random.Range with ints excludes the upper bound, so the last sprite in background is
-			// never picked; an empty array fails here.
-			int random1 = Random.Range(0,background.Length-1);
+			int random1 = Random.Range(0,background.Length);
 			back1.GetComponent<SpriteRenderer>().sprite=background[random1];
 			// Resets y to -0.28, which overrides any vertical offset set in the scene.
 			back1.transform.position = new Vector3(position,-0.28f,0);
@@ -45,7 +43,7 @@ public class ScrollRoad : MonoBehaviour {
 		//Spare Background Position Code
 		if(back2.transform.position.x <= -position)
 		{
-			int random1 = Random.Range(0,background.Length-1);
+			int random1 = Random.Range(0,background.Length);
 			back2.GetComponent<SpriteRenderer>().sprite=background[random1];
 			back2.transform.position = new Vector3(position,-0.28f,0);
 		}
