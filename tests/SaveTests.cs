@@ -4,15 +4,10 @@ using Xunit;
 
 public class SaveTests : Scene
 {
-	static readonly string[] resources = { "Cyber Ore", "Oil", "Energy", "Screw" };
-
-	static int[] Prefs(params string[] keys) { return keys.Select(Pref).ToArray(); }
-
 	/// <summary>A running Game Manager on a save holding amount of each resource, and the catalogues.</summary>
 	static void Shop(int amount)
 	{
-		foreach (string r in resources)
-			Set(r, amount);
+		SetResources(amount);
 		Add<GameManager>("Game Manager");
 		Run(0.1f);
 		TransactionData.Init();

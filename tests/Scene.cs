@@ -42,6 +42,14 @@ public class Scene
 	}
 
 	public static int Pref(string key) { return PlayerPrefs.GetInt(key); }
+	public static int[] Prefs(params string[] keys) { return System.Array.ConvertAll(keys, Pref); }
+
+	/// <summary>A save holding amount of each of the four resources.</summary>
+	public static void SetResources(int amount)
+	{
+		foreach (string resource in new[] { "Cyber Ore", "Oil", "Energy", "Screw" })
+			Set(resource, amount);
+	}
 	public static void Set(string key, int value) { PlayerPrefs.SetInt(key, value); }
 	public static string Text(Component c) { return c.GetComponent<TextMesh>().text; }
 	public static void Tap(Component c) { c.gameObject.SendMessage("OnMouseDown"); }

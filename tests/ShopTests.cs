@@ -93,8 +93,7 @@ public class ShopTests : Scene
 	[Fact]
 	public void Confirm_Yes_buys_the_gear_and_closes_after_0_3_s_and_No_closes_after_0_5_s()
 	{
-		foreach (string r in new[] { "Cyber Ore", "Oil", "Energy", "Screw" })
-			Set(r, 100);
+		SetResources(100);
 		Set("Gear Transaction", 3);
 		Add<GameManager>("Game Manager");
 		GearBuyConfirm text = Add<GearBuyConfirm>(), yes = Add<GearBuyConfirm>(), no = Add<GearBuyConfirm>();
@@ -112,7 +111,7 @@ public class ShopTests : Scene
 		Assert.NotNull(GameObject.Find("Other dialog"));
 		Run(0.2f);
 		Assert.Null(GameObject.Find("Other dialog"));
-		Assert.Equal(new[] { 1, 90, 99 }, new[] { Pref("Basic Sub-Machine Gun"), Pref("Screw"), Pref("Energy") });
+		Assert.Equal(new[] { 1, 90, 99 }, Prefs("Basic Sub-Machine Gun", "Screw", "Energy"));
 	}
 
 	[Fact]
@@ -150,7 +149,7 @@ public class ShopTests : Scene
 		Tap(owned);
 		Tap(unowned);
 		Run(0.1f);
-		Assert.Equal(new[] { 7, 0 }, new[] { Pref("Setting Gear1"), Pref("Setting Gear2") });
+		Assert.Equal(new[] { 7, 0 }, Prefs("Setting Gear1", "Setting Gear2"));
 		Assert.True(owned.Choosing.renderer.enabled);
 		Assert.Equal("007", Text(label));
 	}

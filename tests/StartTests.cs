@@ -11,8 +11,8 @@ public class StartTests : Scene
 		Assert.Null(Application.loadedLevelName);
 		Run(0.2f);
 		Assert.Equal("beginscene", Application.loadedLevelName);
-		Assert.Equal(new[] { 100, 100, 100, 100, 1, 1, 1 }, new[] { Pref("Cyber Ore"), Pref("Oil"), Pref("Energy"), Pref("Screw"), Pref("Page"), Pref("Music"), Pref("Box Scroll") });
-		Assert.Equal(new[] { 1, 1, 1, 2, 1, 14 }, new[] { Pref(GearData.Key[1]), Pref(GearData.Key[2]), Pref(GearData.Key[14]), Pref("Setting Gear1"), Pref("Setting Gear2"), Pref("Setting Gear3") });
+		Assert.Equal(new[] { 100, 100, 100, 100, 1, 1, 1 }, Prefs("Cyber Ore", "Oil", "Energy", "Screw", "Page", "Music", "Box Scroll"));
+		Assert.Equal(new[] { 1, 1, 1, 2, 1, 14 }, Prefs(GearData.Key[1], GearData.Key[2], GearData.Key[14], "Setting Gear1", "Setting Gear2", "Setting Gear3"));
 
 		Set("Cyber Ore", 7);
 		Set("Load Game", 1);
@@ -31,7 +31,7 @@ public class StartTests : Scene
 		Run(0.1f);
 		Tap(pick);
 		Assert.True(pick.audio.isPlaying);
-		Assert.Equal(new[] { 1, 1, 1 }, new[] { Pref("Titan - W01"), Pref("Setting Bot"), Pref("Load Game") });
+		Assert.Equal(new[] { 1, 1, 1 }, Prefs("Titan - W01", "Setting Bot", "Load Game"));
 		Run(0.4f);
 		Assert.Null(Application.loadedLevelName);
 		Run(0.2f);

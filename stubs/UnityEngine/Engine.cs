@@ -73,8 +73,7 @@ namespace UnityEngine
 				Application.loadedLevelName = pendingLevel;
 				Application.loadedLevel = Array.IndexOf(scenes, pendingLevel);
 				pendingLevel = null;
-				objects.RemoveAll(o => o.destroyed);
-				foreach (GameObject o in objects.ToArray())
+				foreach (GameObject o in objects.Where(o => !o.destroyed).ToArray())
 					o.SendMessage("OnLevelWasLoaded", Application.loadedLevel);
 			}
 			objects.RemoveAll(o => o.destroyed);
