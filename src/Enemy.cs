@@ -33,9 +33,9 @@ private int i = 1;
 	void Update () {
 
 		transform.Translate(new Vector3( - (speed*i) * Time.deltaTime, 0* Time.deltaTime, 0));
-        // The payout runs only when hp is exactly 0, and a killing hit is clamped to 0 below. Each
-        // resource and the bot's EXP gain expGain.
-        if (hp == 0)
+        // The payout runs once hp is 0 or below (a killing hit is clamped to 0, a later hit in the
+        // same frame goes under it). Each resource and the bot's EXP gain expGain.
+        if (hp <= 0)
         {
             BotData.Init();
             int ID = PlayerPrefs.GetInt("Setting Bot");

@@ -30,6 +30,8 @@ public class BattleTests : Scene
 		Assert.Equal(13, enemy.hp);
 		Trigger(enemy, Make("beam", "bullet2"));
 		Assert.Equal(0, enemy.hp);
+		Trigger(enemy, Make("pet shot", "petbullet1"));
+		Assert.Equal(-1, enemy.hp);
 		Run(0.3f);
 		Assert.Equal(new[] { 4, 4, 4, 4, 14 }, new[] { GameManager.cyberore, GameManager.oil, GameManager.energy, GameManager.screw, Pref("EXP ID: 2") });
 		Assert.Null(GameObject.Find("Enemy"));
