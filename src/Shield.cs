@@ -72,9 +72,8 @@ public class Shield : MonoBehaviour {
 		if(col.gameObject.tag == "sobject")
 		{
 			SDC.score++;
-			// The lane lowered is the craft's current lane, not the lane the obstacle was spawned
-			// in.
-			ShieldPos = BV.BotPosition;
+			// The lane lowered is the obstacle's own: lanes 0, 1 and 2 sit at x -1.5, 0 and 1.5.
+			ShieldPos = Mathf.RoundToInt(col.transform.position.x / 1.5f) + 1;
 			R.LaneCount[ShieldPos]--;
 			R.Ocount--;
 

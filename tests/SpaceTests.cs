@@ -60,6 +60,10 @@ public class SpaceTests : Scene
 		Trigger(top, Make("rock", "sobject"));
 		Assert.Equal(new[] { 1, 2, 0, 5 }, new[] { control.score, respawner.Ocount, respawner.LaneCount[1], Pref("EXP ID: 1") });
 		Assert.NotNull(GameObject.Find("Explosion(Clone)"));
+		GameObject sideRock = Make("side rock", "sobject");
+		sideRock.transform.position = new Vector3(-1.5f, 0, 0);
+		Trigger(GameObject.Find("ShieldLeft(Clone)").GetComponent<Shield>(), sideRock);
+		Assert.Equal(new[] { 0, 0, 1 }, respawner.LaneCount);
 		top.gameObject.SendMessage("DestroyThis");
 		Run(0.1f);
 		Assert.True(craft.canShield);

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: input, time, randomness, screen, levels and saved preferences.
+// Stand-in for the Unity engine: input, time, randomness, rounding, screen, levels and saved preferences.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,6 +27,11 @@ namespace UnityEngine
 
 		/// <summary>From min up to max, max excluded.</summary>
 		public static int Range(int min, int max) { return max <= min ? min : random.Next(min, max); }
+	}
+
+	public static class Mathf
+	{
+		public static int RoundToInt(float f) { return (int)Math.Round(f); }
 	}
 
 	public enum ScreenOrientation { Unknown, Portrait, LandscapeLeft }
