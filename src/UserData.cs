@@ -89,12 +89,13 @@ public class UserData : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Level is not written here; only PTS, EXP and Ammo are.
+	/// Writes PTS, EXP, Level and Ammo.
 	/// </summary>
 	public static void SavePlayerData()
 	{
 		PlayerPrefs.SetInt ("Player PTS", PTS);
 		PlayerPrefs.SetInt ("Player EXP", EXP);
+		PlayerPrefs.SetInt ("Player Level", Level);
         PlayerPrefs.SetInt("Ammo", Ammo);
     }
 

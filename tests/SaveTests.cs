@@ -56,8 +56,9 @@ public class SaveTests : Scene
 		UserData.Init();
 		Assert.Equal(8, UserData.Ammo);
 		UserData.EXP = 6;
+		UserData.Level = 2;
 		UserData.SavePlayerData();
-		Assert.Equal(6, Pref("Player EXP"));
+		Assert.Equal(new[] { 6, 2 }, new[] { Pref("Player EXP"), Pref("Player Level") });
 	}
 
 	[Fact]
