@@ -16,13 +16,12 @@ public class DestroyParentObject : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Tapping plays the click and destroys the assigned ParentObject.
+	/// Tapping plays the click and destroys the assigned ParentObject 0.2 seconds later.
 	/// </summary>
 	void OnMouseDown()
 	{
 		audio.Play ();
 		StartCoroutine(Wait(0.2f));
-		Destroy (ParentObject);
 	}
 	
 	IEnumerator Wait(float waitTime) {

@@ -280,7 +280,7 @@ public class GearData : MonoBehaviour {
 		Description [11] = "2# Slot Equipment. \nStandard ranged weapon.\nATK2 + " + ATK [11];
 		Description [12] = "1# Slot Equipment. \nStandard ranged weapon.\nATK1 + " + ATK [12];
 
-		Description [13] = "4# Slot Equipment. \nAuto machine weapon pet.\nATK + " + ATK [2];
+		Description [13] = "4# Slot Equipment. \nAuto machine weapon pet.\nATK + " + ATK [13];
 
 		// For example, this produces "Container + 100".
 		Description [14] = "3# Slot Equipment. \nAmmo Container.\nContainer + " + Container [14];
